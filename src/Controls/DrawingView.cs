@@ -18,7 +18,6 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
         private OdDgElementId _tgVectorisedModelId;
         private OdDbDatabase _tdDatabase;
         private OdDgDatabase _tgDatabase;
-        private OdDbDatabase _database;
         private bool _isDWG;
 
         // User settings
@@ -38,7 +37,7 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
         /// </summary>
         public OdDbDatabase DataBase
         {
-            get { return _database; }
+            get { return _tdDatabase; }
         }
 
         #region Constructs a new DrawingView instance
@@ -136,10 +135,8 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
             {
                 _showColors = value;
                 // re-apply palette to existing view - permits a single loaded view to immediately reflect palette change
-                if (_tdDatabase != null && _tgDatabase != null)
+                if (_tdDatabase != null || _tgDatabase != null)
                 {
-                    // The device is only rebuilt when both databases are set. Otherwise the new
-                    // value just waits for the next ResetDevice.
                     ResetDevice(_isDWG);
                 }
             }
@@ -231,7 +228,7 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
 
 
             // set colours and palette
-            SetViewColours(_showColors, _backgroundColor);
+            SetViewColours(_gsDevice, _showColors, _backgroundColor);
 
             // select database
             if (_tdDatabase == null)
@@ -252,14 +249,8 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
             // At this point 0th viewport in TILEMODE == 1 is correpontig to
             // paperspace, where viewports are placed.
             // --------------------------------------------------------------------
-            OdGiContextForDbDatabase ctxDb = OdGiContextForDbDatabase.createObject();
-            // The context must hold the database before setupActiveLayoutViews builds views from
-            // it.
-            ctxDb.enableGsModel(true);
-            ctxDb.setDatabase(_tdDatabase);
-            _gsDevice.setUserGiContext(ctxDb);
             // The device returned here replaces the current one and is the one kept.
-            _gsDevice = TD_Db.setupActiveLayoutViews(_gsDevice, ctxDb);
+            _gsDevice = SetupLayoutViews(_gsDevice);
             // Set active viewport border highlight color and thickness
             bool tilemode = _tdDatabase.getTILEMODE();
             // When TILEMODE is on, borders skip view 0. When it is off, they start at view 0.
@@ -273,9 +264,23 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
             FitView();
         }
 
+        /// <summary>
+        /// Gives the device the views of the active layout of the DWG database.
+        /// </summary>
+        private OdGsDevice SetupLayoutViews(OdGsDevice device)
+        {
+            OdGiContextForDbDatabase ctxDb = OdGiContextForDbDatabase.createObject();
+            // The context must hold the database before setupActiveLayoutViews builds views from
+            // it.
+            ctxDb.enableGsModel(true);
+            ctxDb.setDatabase(_tdDatabase);
+            device.setUserGiContext(ctxDb);
+            return TD_Db.setupActiveLayoutViews(device, ctxDb);
+        }
+
         #endregion
 
-        void SetViewColours(bool showColours, Color backgroundColour)
+        void SetViewColours(OdGsDevice device, bool showColours, Color backgroundColour)
         {
             // A brightness above 127 picks the dark palette so entities contrast with the
             // background. White (255) gets the dark palette and black (0) gets the light one.
@@ -294,17 +299,41 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
                 // change the background to the selected colour
                 _currentPalette[0] = ConvertDotNetColourToAutoCAD(backgroundColour);
 
-                _gsDevice.setBackgroundColor(_currentPalette[0]);
-                _gsDevice.setLogicalPalette(_currentPalette, 256);
+                device.setBackgroundColor(_currentPalette[0]);
+                device.setLogicalPalette(_currentPalette, 256);
             }
             else
             {
                 // make monochrome
-                _gsDevice.setBackgroundColor(_monoPalette[0]);
-                _gsDevice.setLogicalPalette(_monoPalette, 256);                
+                device.setBackgroundColor(_monoPalette[0]);
+                device.setLogicalPalette(_monoPalette, 256);                
             }
             Invalidate();
         }
+
+        #region Print
+        /// <summary>
+        /// Renders the drawing onto a printed page through a device bound to the page's device
+        /// context, fitted to the bounds on a white background, in colour or in monochrome.
+        /// </summary>
+        internal void PrintPage(Graphics graphics, Rectangle bounds, bool printColour)
+        {
+            OdGsModule pModule = (OdGsModule)Teigha.Core.Globals.odrxDynamicLinker().loadModule("WinGDI.txv", false);
+            OdGsDevice pDevice = pModule.createDevice();
+            IntPtr hdc = graphics.GetHdc();
+            pDevice.properties().putAt("WindowHDC", new OdRxVariantValue(hdc.ToInt64()));
+            SetViewColours(pDevice, printColour, Color.White);
+            if (_tdDatabase != null)
+            {
+                pDevice = SetupLayoutViews(pDevice);
+                pDevice.onSize(new OdGsDCRect(bounds.Left, bounds.Right, bounds.Bottom, bounds.Top));
+                OdAbstractViewPE.cast(pDevice.viewAt(0)).zoomExtents(pDevice.viewAt(0));
+            }
+            pDevice.update();
+            pDevice.Dispose();
+            graphics.ReleaseHdc(hdc);
+        }
+        #endregion
 
         #region Change Viewport Border Appearance
         // To Set proper color and thickness of border

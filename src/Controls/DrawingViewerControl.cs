@@ -133,9 +133,10 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
         public void LoadDrawing(string fileName)
         {
             DeleteViews();            
-            // Path.GetExtension keeps case, so only a lowercase ".dwg" selects DWG. Anything else,
-            // including ".DWG", is treated as DGN.
-            CreateViews(Path.GetExtension(fileName) == ".dwg", fileName);            
+            // The extension is compared without case. The DWG database reads ".dwg" and ".dxf";
+            // anything else is treated as DGN.
+            string extension = Path.GetExtension(fileName).ToLowerInvariant();
+            CreateViews(extension == ".dwg" || extension == ".dxf", fileName);            
         }
         #endregion
 
@@ -146,6 +147,16 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
             // The BackgroundColour setter already resets the device once before the explicit reset
             // below.
             _viewer.BackgroundColour = _backgroundColor;
+            if (DWG)
+            {
+                _tdDatabase = new OdDbHostAppServices().readFile(fName);
+                _viewer.TDDatabase = _tdDatabase;
+            }
+            else
+            {
+                _tgDatabase = new OdDgHostAppServices().readFile(fName);
+                _viewer.TGDatabase = _tgDatabase;
+            }
             _viewer.ResetDevice(DWG);
             _viewers.Add(_viewer);
       
@@ -201,21 +212,49 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
             }
         }
         #endregion
-        public void Print(string fileName)
+        #region Printing
+        /// <summary>
+        /// Prints the drawing on the printer chosen in the print dialog, which is kept for the next print.
+        /// </summary>
+        public void Print()
         {
             if (_viewer == null)
             {
                 return;
+            }
+            using (PrintDialog dialog = new PrintDialog())
+            {
+                dialog.PrinterSettings = _printerSettings ?? new PrinterSettings();
+                if (dialog.ShowDialog(this) == DialogResult.OK)
+                {
+                    _printerSettings = dialog.PrinterSettings;
+                    PrintDrawing();
+                }
             }
         }
 
-        public void QuickPrint(string fileName)
+        /// <summary>
+        /// Prints the drawing at once, on the default printer until Print chooses another.
+        /// </summary>
+        public void QuickPrint()
         {
             if (_viewer == null)
             {
                 return;
             }
+            PrintDrawing();
         }
+
+        private void PrintDrawing()
+        {
+            using (PrintDocument document = new PrintDocument())
+            {
+                document.PrinterSettings = _printerSettings ?? new PrinterSettings();
+                document.PrintPage += (sender, e) => _viewer.PrintPage(e.Graphics, e.MarginBounds, _printColor);
+                document.Print();
+            }
+        }
+        #endregion
 
 
         #endregion

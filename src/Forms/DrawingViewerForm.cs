@@ -22,7 +22,7 @@ namespace TALLENEX.Applications.DrawingViewer.Forms
 {
 	public class DrawingViewerForm : BaseRibbonForm, IDrawingViewerInterface
 	{
-		private DrawingViewerControlOld mDrawingViewerControl;
+		private DrawingViewerControl mDrawingViewerControl;
 		private string mSelectedFolderPath = string.Empty;
 
 		#region Windows Designer Declared Variables
@@ -129,7 +129,7 @@ namespace TALLENEX.Applications.DrawingViewer.Forms
 			{
 				// The viewer is built here rather than in InitializeComponent, and only at run
 				// time, so it does not exist yet in the designer or during the constructors.
-				mDrawingViewerControl = new DrawingViewerControlOld();
+				mDrawingViewerControl = new DrawingViewerControl();
 				ComponentResourceManager resources = new ComponentResourceManager(typeof(DrawingViewerForm));
 				resources.ApplyResources(mDrawingViewerControl, "mDrawingViewerControl");
 				mDrawingViewerControl.BackColor = Color.FromArgb(((int)(((byte)(191)))), ((int)(((byte)(219)))), ((int)(((byte)(255)))));
@@ -197,8 +197,8 @@ namespace TALLENEX.Applications.DrawingViewer.Forms
 		{
 			if (mDrawingViewerControl != null)
 			{
-				((StateButtonTool)mToolbarsManager.Tools["Pan"]).Checked = (mDrawingViewerControl.MouseMode == DrawingViewerControlOld.MouseToolMode.Pan);
-				((StateButtonTool)mToolbarsManager.Tools["Zoom"]).Checked = (mDrawingViewerControl.MouseMode == DrawingViewerControlOld.MouseToolMode.Zoom);
+				((StateButtonTool)mToolbarsManager.Tools["Pan"]).Checked = (mDrawingViewerControl.MouseMode == DrawingViewerControl.MouseToolMode.Pan);
+				((StateButtonTool)mToolbarsManager.Tools["Zoom"]).Checked = (mDrawingViewerControl.MouseMode == DrawingViewerControl.MouseToolMode.Zoom);
 				((StateButtonTool)mToolbarsManager.Tools["PrintColors"]).Checked = mDrawingViewerControl.PrintColor;
 				((StateButtonTool)mToolbarsManager.Tools["ShowColors"]).Checked = mDrawingViewerControl.ShowColors;
 				((PopupColorPickerTool)mToolbarsManager.Tools["BackgroundColor"]).SelectedColor = mDrawingViewerControl.BackgroundColor;
@@ -311,23 +311,23 @@ namespace TALLENEX.Applications.DrawingViewer.Forms
 				// Pan and Zoom share the "ViewTool" option set, which has AllowAllUp off, so
 				// exactly one of them stays checked.
 				case "Pan":
-					mDrawingViewerControl.MouseMode = DrawingViewerControlOld.MouseToolMode.Pan;
+					mDrawingViewerControl.MouseMode = DrawingViewerControl.MouseToolMode.Pan;
 					break;
 
 				case "Zoom":
-					mDrawingViewerControl.MouseMode = DrawingViewerControlOld.MouseToolMode.Zoom;
+					mDrawingViewerControl.MouseMode = DrawingViewerControl.MouseToolMode.Zoom;
 					break;
 
 				case "ZoomIn":
-					mDrawingViewerControl.Zoom(DrawingViewerControlOld.ZoomType.ZoomIn);
+					mDrawingViewerControl.Zoom(DrawingViewerControl.ZoomType.ZoomIn);
 					break;
 
 				case "ZoomOut":
-					mDrawingViewerControl.Zoom(DrawingViewerControlOld.ZoomType.ZoomOut);
+					mDrawingViewerControl.Zoom(DrawingViewerControl.ZoomType.ZoomOut);
 					break;
 
 				case "FitView":
-					mDrawingViewerControl.Zoom(DrawingViewerControlOld.ZoomType.ZoomExtents);
+					mDrawingViewerControl.Zoom(DrawingViewerControl.ZoomType.ZoomExtents);
 					break;
 
 				case "PrintColors":
