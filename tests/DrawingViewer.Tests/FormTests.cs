@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 using TALLENEX.Applications.DrawingViewer.Controls;
 using TALLENEX.Applications.DrawingViewer.Forms;
@@ -8,13 +9,19 @@ namespace TALLENEX.Applications.DrawingViewer.Tests
     public class FormTests
     {
         [Fact]
-        public void MainFormHoldsTheViewerAndTheRibbonTools()
+        public void MainFormHoldsTheViewerTheCaptionedRibbonToolsAndTheBrowserAtTheLeft()
         {
-            using (DrawingViewerForm form = new DrawingViewerForm())
+            using (DrawingViewerForm form = Ui.Show(() => new DrawingViewerForm()))
             {
-                form.Show();
-                Application.DoEvents();
-                Assert.IsType<DrawingViewerControl>(form.Controls.Find("mDrawingViewerControl", true)[0]);
+                Assert.IsType<DrawingViewerControl>(Ui.Viewer(form));
+                foreach (string caption in new[] { "Open Drawing", "Print", "Quick Print", "Pan", "Zoom", "Fit View", "Zoom In", "Zoom Out",
+                    "Show Colours", "Background Colour", "Print Colours", "Browser Panel", "Select Folder" })
+                {
+                    Assert.True(Ui.Button(form, caption) != null, caption);
+                }
+                Panel browser = Ui.Find<Panel>(form, "mBrowserPanel");
+                Assert.True(browser.Visible);
+                Assert.True(browser.PointToScreen(Point.Empty).X < Ui.Viewer(form).PointToScreen(Point.Empty).X);
             }
         }
     }
