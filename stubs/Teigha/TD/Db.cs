@@ -141,7 +141,6 @@ namespace Teigha.TD
         /// </summary>
         public static OdGsDevice setupActiveLayoutViews(OdGsDevice device, OdGiContextForDbDatabase context)
         {
-            device.setUserGiContext(context);
             device.Views.Add(new OdGsView(device));
             return device;
         }
