@@ -22,7 +22,7 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
         private OdDgDatabase _tgDatabase;
 
         // default values
-        private Color _backgroundColor = Color.White;
+        private Color _backgroundColor = Settings.Default.BackgroundColour;
         private bool _printColor = Settings.Default.PrintColour;
         private bool _showColors = Settings.Default.ShowColours;
 

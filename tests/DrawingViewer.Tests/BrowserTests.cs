@@ -112,6 +112,12 @@ namespace TALLENEX.Applications.DrawingViewer.Tests
                 Assert.True(viewer.ShowColors);
                 Assert.True(Ui.Button(form, "Background Colour").Enabled);
             }
+            using (DrawingViewerForm form = new DrawingViewerForm())
+            {
+                form.Show();
+                Assert.Equal(Color.Black, Ui.Viewer(form).BackgroundColor);
+                Assert.True(Ui.Viewer(form).PrintColor);
+            }
         }
 
         [Fact]
