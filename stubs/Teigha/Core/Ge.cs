@@ -51,7 +51,6 @@ namespace Teigha.Core
         public double this[int row, int column]
         {
             get { return _entries[row, column]; }
-            set { _entries[row, column] = value; }
         }
     }
 
