@@ -231,9 +231,9 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
             SetViewColours(_gsDevice, _showColors, _backgroundColor);
 
             // select database
-            if (_tdDatabase == null)
+            if (_tdDatabase == null && _tgDatabase == null)
             {
-                // Without a DWG database the device keeps its palette but gets no views.
+                // Without a database the device keeps its palette but gets no views.
                 return;
             }
 
@@ -249,12 +249,16 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
             // At this point 0th viewport in TILEMODE == 1 is correpontig to
             // paperspace, where viewports are placed.
             // --------------------------------------------------------------------
-            // The device returned here replaces the current one and is the one kept.
-            _gsDevice = SetupLayoutViews(_gsDevice);
-            // Set active viewport border highlight color and thickness
-            bool tilemode = _tdDatabase.getTILEMODE();
-            // When TILEMODE is on, borders skip view 0. When it is off, they start at view 0.
-            SetViewportBorderProperties(_gsDevice, !tilemode);
+            // The device returned here replaces the current one and is the one kept. A DGN
+            // database gives it the view of its model.
+            _gsDevice = _tdDatabase != null ? SetupLayoutViews(_gsDevice) : SetupModelView(_gsDevice);
+            // Set active viewport border highlight color and thickness (DWG's TILEMODE rule only)
+            if (_tdDatabase != null)
+            {
+                bool tilemode = _tdDatabase.getTILEMODE();
+                // When TILEMODE is on, borders skip view 0. When it is off, they start at view 0.
+                SetViewportBorderProperties(_gsDevice, !tilemode);
+            }
 
             OdGsView pActiveView = _gsDevice.viewAt(0);
             OdAbstractViewPE.cast(pActiveView).zoomExtents(pActiveView);
@@ -276,6 +280,17 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
             ctxDb.setDatabase(_tdDatabase);
             device.setUserGiContext(ctxDb);
             return TD_Db.setupActiveLayoutViews(device, ctxDb);
+        }
+
+        /// <summary>
+        /// Gives the device the view of the DGN database's model, seen through the chosen view.
+        /// </summary>
+        private OdGsDevice SetupModelView(OdGsDevice device)
+        {
+            OdGiContextForDgDatabase ctxDg = OdGiContextForDgDatabase.createObject(_tgDatabase, (OdDgView)_tgVectorisedViewId.openObject());
+            ctxDg.enableGsModel(true);
+            device.setUserGiContext(ctxDg);
+            return OdGsDeviceForDgModel.setupModelView(_tgVectorisedModelId, _tgVectorisedViewId, device, ctxDg);
         }
 
         #endregion
@@ -323,9 +338,9 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
             IntPtr hdc = graphics.GetHdc();
             pDevice.properties().putAt("WindowHDC", new OdRxVariantValue(hdc.ToInt64()));
             SetViewColours(pDevice, printColour, Color.White);
-            if (_tdDatabase != null)
+            if (_tdDatabase != null || _tgDatabase != null)
             {
-                pDevice = SetupLayoutViews(pDevice);
+                pDevice = _tdDatabase != null ? SetupLayoutViews(pDevice) : SetupModelView(pDevice);
                 pDevice.onSize(new OdGsDCRect(bounds.Left, bounds.Right, bounds.Bottom, bounds.Top));
                 OdAbstractViewPE.cast(pDevice.viewAt(0)).zoomExtents(pDevice.viewAt(0));
             }

@@ -156,6 +156,18 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
             {
                 _tgDatabase = new OdDgHostAppServices().readFile(fName);
                 _viewer.TGDatabase = _tgDatabase;
+                // The view shows the active model through the first visible view of the active
+                // view group.
+                _viewer.TGVectorisedModelId = _tgDatabase.getActiveModelId();
+                OdDgViewGroup viewGroup = (OdDgViewGroup)_tgDatabase.getActiveViewGroupId().openObject();
+                for (OdDgElementIterator views = viewGroup.createIterator(); !views.done(); views.step())
+                {
+                    if (((OdDgView)views.item().openObject()).getVisibleFlag())
+                    {
+                        _viewer.TGVectorisedViewId = views.item();
+                        break;
+                    }
+                }
             }
             _viewer.ResetDevice(DWG);
             _viewers.Add(_viewer);

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinToolbars;
 using TALLENEX.Applications.DrawingViewer.Controls;
 using TALLENEX.Applications.DrawingViewer.Forms;
+using TALLENEX.Shared.Controls;
 using Teigha.Core;
 using Xunit;
 
@@ -39,6 +40,7 @@ namespace TALLENEX.Applications.DrawingViewer.Tests
         [InlineData("PLAN.DWG", true)]
         [InlineData("plan.dxf", true)]
         [InlineData("plan.dwf", false)]
+        [InlineData("plan.DGN", false)]
         public void ExtensionChoosesTheDatabaseWithoutCase(string fileName, bool dwg)
         {
             using (DrawingViewerForm form = Open(fileName))
@@ -47,7 +49,7 @@ namespace TALLENEX.Applications.DrawingViewer.Tests
                 Assert.Equal(dwg, view.IsDWG);
                 Assert.Equal(dwg, view.TDDatabase != null);
                 Assert.Equal(!dwg, view.TGDatabase != null);
-                Assert.Equal(dwg ? 1 : 0, Ui.Device(form).numViews());
+                Assert.Equal(1, Ui.Device(form).numViews());
             }
         }
 
@@ -66,6 +68,25 @@ namespace TALLENEX.Applications.DrawingViewer.Tests
                 Ui.Click(form, "Zoom In");
                 Ui.Click(form, "Fit View");
                 Assert.Equal(fitted, Ui.PixelsPerUnit(form).x, 6);
+            }
+        }
+
+        [Fact]
+        public void ADwfChosenInTheListZoomsAndPansLikeADwg()
+        {
+            using (DrawingViewerForm form = Ui.Show(() => new DrawingViewerForm(Ui.Folder("plan.dwg", "sheet.dwf"))))
+            {
+                ((ListBox)Ui.Find<ACUltraListView>(form, "mDrawingListView").Controls[0]).SelectedIndex = 1;
+                DrawingView view = Ui.View(form);
+                double fitted = Ui.PixelsPerUnit(form).x;
+
+                Ui.Click(form, "Zoom In");
+                Assert.Equal(fitted * 1.5, Ui.PixelsPerUnit(form).x, 6);
+
+                OdGePoint3d start = Ui.Device(form).viewAt(0).position();
+                Ui.Mouse(view, "OnMouseDown", MouseButtons.Left, 100, 100);
+                Ui.Mouse(view, "OnMouseMove", MouseButtons.Left, 130, 100);
+                Assert.Equal(start.x - 30 / Ui.PixelsPerUnit(form).x, Ui.Device(form).viewAt(0).position().x, 6);
             }
         }
 
