@@ -210,6 +210,8 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
             }
 
 
+            // The device that is replaced is disposed first.
+            DeleteContext();
             _gsDevice = pModule.createDevice();
             
             OdRxDictionary pProperties = _gsDevice.properties();
@@ -364,8 +366,8 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
                 {
                     OdGsView pView = pDevice.viewAt(viewNum);
                     pView.setViewportBorderVisibility(true);
-                    // The border uses palette index 7 with thickness 1.
-                    pView.setViewportBorderProperties(_currentPalette[7], 1);
+                    // The border uses index 7 of the palette in use, with thickness 1.
+                    pView.setViewportBorderProperties((_showColors ? _currentPalette : _monoPalette)[7], 1);
                 }
             }
         }
@@ -534,10 +536,11 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
                 Math.Round(viewPos.x);
                 Math.Round(viewPos.y);
                 pView.getNumPixelsInUnitSquare(world1, pxUnit1);
-                // Cursor.Position is in screen coordinates. With X = 1000 and zoom 1.5 the result
-                // is −500, so dolly moves +500 in x.
-                double cursorCorrectionX = Cursor.Position.X - Cursor.Position.X * zoom;
-                double cursorCorrectionY = Cursor.Position.Y - Cursor.Position.Y * zoom;
+                // The cursor's pixel offset from the view centre, in world units, keeps the point
+                // under the cursor in place. 100 px right at zoom 1.5 and 10 px/unit gives −5.
+                Point cursor = PointToClient(Cursor.Position);
+                double cursorCorrectionX = (cursor.X - Width * 0.5) * (1 - zoom) / pxUnit1.x;
+                double cursorCorrectionY = (cursor.Y - Height * 0.5) * (1 - zoom) / pxUnit1.y;
                 viewPos = pView.position();
                 pView.dolly(-cursorCorrectionX, cursorCorrectionY, 0);
                 Invalidate();

@@ -189,8 +189,9 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
         {
             foreach (DrawingView view in _viewers)
             {
-                // Each device is disposed before the list and controls are cleared.
+                // Each device, then its view, is disposed before the list and controls are cleared.
                 view.DeleteContext();
+                view.Dispose();
             }
             _viewers.Clear();            
             Controls.Clear();

@@ -146,6 +146,9 @@ namespace TALLENEX.Applications.DrawingViewer.Forms
 
 				// Sync the UI
 				UpdateRibbonStates();
+
+				// Open the drawing that the list selected before the viewer was built
+				DrawingListView_ItemSelectionChanged(mDrawingListView, null);
 			}
 			
 			// Hook the background color control
@@ -178,13 +181,15 @@ namespace TALLENEX.Applications.DrawingViewer.Forms
 
 		public void LoadDrawing()
 		{
-			OpenFileDialog fd = new OpenFileDialog();
-			// The first entry combines all four extensions. The other four entries each list a
-			// single format.
-			fd.Filter = StruCadSystemStrings.AllFilesCaption + " (*.dxf;*.dwg;*.dwf;*.spf)|*.dxf;*.dwg;*.dwf;*.spf|" + StruCadSystemStrings.AutoCADDrawingFormatCaption + " (*.dxf)|*.dxf|" + StruCadSystemStrings.AutoCADDrawingCaption + " (*.dwg)|*.dwg|" + StruCadSystemStrings.AutoCADDesignFormatCaption + " (*.dwf)|*.dwf|" + StruCadSystemStrings.StruCadDrawingFileCaption + " (*.spf)|*.spf";
-			if (fd.ShowDialog(this) == DialogResult.OK)
+			using (OpenFileDialog fd = new OpenFileDialog())
 			{
-				LoadDrawing(fd.FileName);
+				// The first entry combines all four extensions. The other four entries each list a
+				// single format.
+				fd.Filter = StruCadSystemStrings.AllFilesCaption + " (*.dxf;*.dwg;*.dwf;*.spf)|*.dxf;*.dwg;*.dwf;*.spf|" + StruCadSystemStrings.AutoCADDrawingFormatCaption + " (*.dxf)|*.dxf|" + StruCadSystemStrings.AutoCADDrawingCaption + " (*.dwg)|*.dwg|" + StruCadSystemStrings.AutoCADDesignFormatCaption + " (*.dwf)|*.dwf|" + StruCadSystemStrings.StruCadDrawingFileCaption + " (*.spf)|*.spf";
+				if (fd.ShowDialog(this) == DialogResult.OK)
+				{
+					LoadDrawing(fd.FileName);
+				}
 			}
 		}
 		#endregion Public Methods 
@@ -415,7 +420,8 @@ namespace TALLENEX.Applications.DrawingViewer.Forms
 		#region Drawing list view
 		private void DrawingListView_ItemSelectionChanged(object sender, ItemSelectionChangedEventArgs e)
 		{
-			if (mDrawingListView.SelectedItems.Count > 0)
+			// A selection made before OnLoad builds the viewer is opened by OnLoad.
+			if (mDrawingViewerControl != null && mDrawingListView.SelectedItems.Count > 0)
 			{
 				// Each item's Value is the bare file name, so the full path is rebuilt from the
 				// current folder.
@@ -451,6 +457,8 @@ namespace TALLENEX.Applications.DrawingViewer.Forms
 			{
 				components.Dispose();
 			}
+			// The static colour scheme event no longer holds the form
+			Infragistics.Win.Office2007ColorTable.ColorSchemeChanged -= new EventHandler(Office2007ColorTable_ColorSchemeChanged);
 			base.Dispose(disposing);
 		}
 

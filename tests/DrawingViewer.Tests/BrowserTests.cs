@@ -41,7 +41,7 @@ namespace TALLENEX.Applications.DrawingViewer.Tests
             using (DrawingViewerForm form = Ui.Show(() => new DrawingViewerForm(Ui.Folder("a.dwg", "c.dwf"))))
             {
                 Assert.Equal(new[] { "a.dwg", "c.dwf" }, Listed(form));
-                Assert.Equal("Drawing Viewer", form.Text);
+                Assert.Equal("Drawing Viewer [a.dwg]", form.Text);
 
                 ((ListBox)Ui.Find<ACUltraListView>(form, "mDrawingListView").Controls[0]).SelectedIndex = 1;
 
@@ -123,7 +123,8 @@ namespace TALLENEX.Applications.DrawingViewer.Tests
         [Fact]
         public void ColourSchemeColoursTheUnpinnedTabAreas()
         {
-            using (DrawingViewerForm form = Ui.Show(() => new DrawingViewerForm()))
+            DrawingViewerForm form = Ui.Show(() => new DrawingViewerForm());
+            using (form)
             {
                 Office2007ColorTable.ColorScheme = Office2007ColorScheme.Black;
                 Assert.Equal(Constants.UserInterface.DefaultBlackFooterColour, Ui.Field<UnpinnedTabArea>(form, "_BaseRibbonFormUnpinnedTabAreaLeft").BackColor);
@@ -131,6 +132,10 @@ namespace TALLENEX.Applications.DrawingViewer.Tests
                 Office2007ColorTable.ColorScheme = Office2007ColorScheme.Blue;
                 Assert.Equal(Constants.UserInterface.DefaultBlueFooterColour, Ui.Field<UnpinnedTabArea>(form, "_BaseRibbonFormUnpinnedTabAreaTop").BackColor);
             }
+
+            // A closed form no longer follows the scheme.
+            Office2007ColorTable.ColorScheme = Office2007ColorScheme.Black;
+            Assert.Equal(Constants.UserInterface.DefaultBlueFooterColour, Ui.Field<UnpinnedTabArea>(form, "_BaseRibbonFormUnpinnedTabAreaTop").BackColor);
         }
     }
 }

@@ -68,6 +68,13 @@ namespace TALLENEX.Applications.DrawingViewer.Tests
                 Ui.Click(form, "Zoom In");
                 Ui.Click(form, "Fit View");
                 Assert.Equal(fitted, Ui.PixelsPerUnit(form).x, 6);
+
+                // The point under the cursor stays in place.
+                Cursor.Position = Ui.View(form).PointToScreen(new Point(40, 30));
+                PointF before = WorldAt(form, 40, 30);
+                Ui.Click(form, "Zoom In");
+                Assert.Equal(before.X, WorldAt(form, 40, 30).X, 4);
+                Assert.Equal(before.Y, WorldAt(form, 40, 30).Y, 4);
             }
         }
 
@@ -144,8 +151,10 @@ namespace TALLENEX.Applications.DrawingViewer.Tests
             using (DrawingViewerForm form = Open("plan.dwg"))
             {
                 ((PopupColorPickerTool)Ui.Tool(form, "BackgroundColor")).SelectedColor = Color.Black;
+                OdGsDevice replaced = Ui.Device(form);
 
                 Ui.Click(form, "Show Colours");
+                Assert.Equal(0, replaced.numViews());
                 Assert.Equal(0xFFFFFFu, Ui.Field<uint>(Ui.Device(form), "BackgroundColor"));
                 Assert.Equal(0u, Ui.Field<uint[]>(Ui.Device(form), "LogicalPalette")[7]);
 

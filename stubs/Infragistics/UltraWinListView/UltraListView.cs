@@ -71,7 +71,7 @@ namespace Infragistics.Win.UltraWinListView
 
         public void Clear()
         {
-            _listView.InCode(_listView.List.Items.Clear);
+            _listView.List.Items.Clear();
         }
     }
 
@@ -95,11 +95,11 @@ namespace Infragistics.Win.UltraWinListView
         }
 
         /// <summary>
-        /// Selects the item; only a selection that the user makes raises ItemSelectionChanged.
+        /// Selects the item, which raises ItemSelectionChanged as a selection by the user does.
         /// </summary>
         public void Add(UltraListViewItem item)
         {
-            _listView.InCode(() => _listView.List.SelectedItem = item);
+            _listView.List.SelectedItem = item;
         }
     }
 
@@ -124,8 +124,6 @@ namespace Infragistics.Win.UltraWinListView
 
     public class UltraListView : Control, ISupportInitialize
     {
-        private bool _changingInCode;
-
         public UltraListView()
         {
             List = new ListBox { Dock = DockStyle.Fill, IntegralHeight = false };
@@ -165,19 +163,9 @@ namespace Infragistics.Win.UltraWinListView
         {
         }
 
-        /// <summary>
-        /// Makes a change of the selection that raises no ItemSelectionChanged.
-        /// </summary>
-        internal void InCode(Action change)
-        {
-            _changingInCode = true;
-            change();
-            _changingInCode = false;
-        }
-
         private void List_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (!_changingInCode && ItemSelectionChanged != null)
+            if (ItemSelectionChanged != null)
             {
                 ItemSelectionChanged(this, new ItemSelectionChangedEventArgs());
             }
