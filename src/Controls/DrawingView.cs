@@ -193,9 +193,6 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
             // keep track of DWG or DGN file. also save oda context
             _isDWG = DWG;
 
-            // get the bounds
-            Rectangle bounds = Bounds;
-
             OdGsModule pModule = null;
             try
             {
@@ -225,9 +222,6 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
             {
                 pProperties.putAt("WindowHDC", new OdRxVariantValue(this.CreateGraphics().GetHdc().ToInt32()));
             }
-
-            OdGsDCRect outputRect = new OdGsDCRect(bounds.Left, bounds.Right, bounds.Bottom, bounds.Top);
-
 
             // set colours and palette
             SetViewColours(_gsDevice, _showColors, _backgroundColor);
@@ -453,11 +447,6 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
             if (_gsDevice != null)
             {
                 OdGsView pView = _gsDevice.viewAt(0);
-                OdGePoint3d world1_1;
-                world1_1 = new OdGePoint3d();
-                OdGePoint2d pxUnit1;
-                pxUnit1 = new OdGePoint2d();
-                pView.getNumPixelsInUnitSquare(world1_1, pxUnit1);
                 double distanceX = 0;
                 double distanceY = 0;
                 double zoom;
@@ -472,33 +461,26 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
                     zoom = 1 / ZoomFactor;
                 }
                 pView.zoom(zoom);
-                OdGePoint3d world2_2;
-                world2_2 = new OdGePoint3d();
-                OdGePoint2d pxUnit2;
-                pxUnit2 = new OdGePoint2d();
+                OdGePoint3d world1 = new OdGePoint3d();
+                OdGePoint2d pxUnit1 = new OdGePoint2d();
                 // The pixel scale is read after zooming, so the shift below is in the new world
                 // units.
-                pView.getNumPixelsInUnitSquare(world2_2, pxUnit2);
+                pView.getNumPixelsInUnitSquare(world1, pxUnit1);
                 if (e.Delta > 0)
                 {
                     // Zooming ×1.5 about the centre moves a point d pixels from centre to 1.5d.
                     // Dollying by 0.5d toward the cursor brings it back to d, so the point under
                     // the cursor stays put. Screen y is negated because it grows downward.
-                    distanceX = ((e.Location.X - this.Width * 0.5) * 0.5) / pxUnit2.x;
-                    distanceY = ((-e.Location.Y + this.Height * 0.5) * 0.5) / pxUnit2.y;
+                    distanceX = ((e.Location.X - this.Width * 0.5) * 0.5) / pxUnit1.x;
+                    distanceY = ((-e.Location.Y + this.Height * 0.5) * 0.5) / pxUnit1.y;
                 }
                 else
                 {
                     // Zooming out moves the point to about 2/3·d. Moving by −d/3 restores d.
-                    distanceX = ((e.Location.X - this.Width * 0.5) * -0.33333) / pxUnit2.x;
-                    distanceY = ((-e.Location.Y + this.Height * 0.5) * -0.33333) / pxUnit2.y;
+                    distanceX = ((e.Location.X - this.Width * 0.5) * -0.33333) / pxUnit1.x;
+                    distanceY = ((-e.Location.Y + this.Height * 0.5) * -0.33333) / pxUnit1.y;
                 }
                 pView.dolly(distanceX, distanceY, 0); //apply view change to the view view and redraw!
-                this.PointToScreen(e.Location);
-                this.PointToClient(e.Location);
-                OdGePoint3d position;
-                position = pView.position();
-
                 Invalidate(); //redraw now!!
 
             }
@@ -514,7 +496,7 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
             {
                 OdGsView pView = _gsDevice.viewAt(0);
                 // zoomExtents fits all drawing geometry into view 0.
-                OdAbstractViewPE.cast(_gsDevice.viewAt(0)).zoomExtents(_gsDevice.viewAt(0));
+                OdAbstractViewPE.cast(pView).zoomExtents(pView);
                 Invalidate();
             }
         }
@@ -526,22 +508,16 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
             {
                 OdGsView pView = _gsDevice.viewAt(0);
                 // This zooms about the view centre.
-                _gsDevice.viewAt(0).zoom(zoom);
+                pView.zoom(zoom);
                 //Workaround for unknown zooming bug resulting in view shift. Cursor correction partially eliminates this.
-                OdGePoint3d world1;
-                world1 = new OdGePoint3d();
-                OdGePoint2d pxUnit1;
-                pxUnit1 = new OdGePoint2d();
-                OdGePoint3d viewPos = pView.position();
-                Math.Round(viewPos.x);
-                Math.Round(viewPos.y);
+                OdGePoint3d world1 = new OdGePoint3d();
+                OdGePoint2d pxUnit1 = new OdGePoint2d();
                 pView.getNumPixelsInUnitSquare(world1, pxUnit1);
                 // The cursor's pixel offset from the view centre, in world units, keeps the point
                 // under the cursor in place. 100 px right at zoom 1.5 and 10 px/unit gives −5.
                 Point cursor = PointToClient(Cursor.Position);
                 double cursorCorrectionX = (cursor.X - Width * 0.5) * (1 - zoom) / pxUnit1.x;
                 double cursorCorrectionY = (cursor.Y - Height * 0.5) * (1 - zoom) / pxUnit1.y;
-                viewPos = pView.position();
                 pView.dolly(-cursorCorrectionX, cursorCorrectionY, 0);
                 Invalidate();
             }
@@ -596,11 +572,8 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
                         case DrawingViewerControl.MouseToolMode.Pan:
                             {
                                 OdGsView pView = _gsDevice.viewAt(0);
-                                OdGePoint3d world1;
-                                world1 = new OdGePoint3d();
-
-                                OdGePoint2d pxUnit1;
-                                pxUnit1 = new OdGePoint2d();
+                                OdGePoint3d world1 = new OdGePoint3d();
+                                OdGePoint2d pxUnit1 = new OdGePoint2d();
                                 pView.getNumPixelsInUnitSquare(world1, pxUnit1);
 
                                 // A pixel delta divided by pixels per unit gives a world distance.
