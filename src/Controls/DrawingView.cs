@@ -546,7 +546,7 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
         }
         #endregion       
 
-        #region Rotation
+        #region Mouse drag
         private bool _leftMouseButtonDown = false;
         private Point _lastMousePosition;
 
