@@ -13,7 +13,7 @@ namespace TALLENEX.Applications.DrawingViewer.Controls
     {
         public abstract void dumpFieldName(string fieldName);
 
-        public abstract void dumpFieldValue(string fieldName);
+        public abstract void dumpFieldValue(string fieldValue);
 
         public void writeFieldValue(string name, string value)
         {
