@@ -132,7 +132,7 @@ namespace TALLENEX.Applications.DrawingViewer.Forms
 				mDrawingViewerControl = new DrawingViewerControl();
 				ComponentResourceManager resources = new ComponentResourceManager(typeof(DrawingViewerForm));
 				resources.ApplyResources(mDrawingViewerControl, "mDrawingViewerControl");
-				mDrawingViewerControl.BackColor = Color.FromArgb(((int)(((byte)(191)))), ((int)(((byte)(219)))), ((int)(((byte)(255)))));
+				mDrawingViewerControl.BackColor = Color.FromArgb(191, 219, 255);
 				mDrawingViewerControl.ContextHelpID = 0;
 				mDrawingViewerControl.FormBackgroundStyle = BaseControl.BackgroundStyle.BackDrop;
 				mDrawingViewerControl.Name = "mDrawingViewerControl";
